@@ -148,8 +148,7 @@ namespace Gra_v1
 
                     case "WYCHODZE":
                         Console.WriteLine("Wstajesz od komputera, oznajmiasz wszystkim jak bardzo masz ... w te zajęcia i wychodzisz trzaskając drzwiami.\n");
-                        // Quitting uses the same code 100 as running out of time, so End prints
-                        // the same closing line for both.
+                        // Quitting uses code 100. Running out of time ends with code 0, the win.
                         End(100, c.tura, c.nuda, 0); // end z kodem 100 - porzucenie zajęć
                         break;
 
@@ -166,7 +165,7 @@ namespace Gra_v1
                         break;
                 }
             }
-            else End(100, c.tura, c.nuda, 0); //zakończenie zajęć
+            else End(0, c.tura, c.nuda, 0); //zakończenie zajęć
         }
 
         /// <summary>
@@ -218,9 +217,8 @@ namespace Gra_v1
             else if (k == 100) Console.WriteLine("\nNiektóre bajki kończą się dobrze, a niektóre lepiej.\n"); //przegrana bez śmierci
             else Console.WriteLine("\nMogło być gorzej, dobrze się bawiłeś chociaż przez chwilę. Jednak skoro i tak masz trafić do więzienia to mogłeś postarać się bardziej... \nw końcu raz się żyje! \n i raz umiera\n"); //śmierć
             Console.WriteLine("Przetrwałeś {0} minut zajęć.", t * 5);
-            // No minimum check is applied. With t above 18 the remaining minutes come out
-            // negative, for example t = 20 gives -10.
-            Console.WriteLine("Pozostało {0} minut zajęć", (18 - t) * 5);
+            // Remaining time is shown only while the class lasts, as in Czas.
+            if (t < 18) Console.WriteLine("Pozostało {0} minut zajęć", (18 - t) * 5);
             if (n > 0) Console.WriteLine("Nudziłeś się przez {0} minut...", n * 5);
             if (kill > 0) Console.WriteLine("Dookoła leży już {0} trupów.", kill);
             // Each ReadLine pauses until Enter, so the credits appear one line at a time.
@@ -315,7 +313,7 @@ namespace Gra_v1
                     int k;
                     int.TryParse(Console.ReadLine(), out k); //czas spania
                     // Requests over 15 minutes are replaced at random. Random.Next(1, 5) returns 1
-                    // to 4, each with 25% chance, giving 10, 0, 5 or 15 minutes. Requests of 15 or
+                    // to 4, each with 25% chance, giving 25, 0, 5 or 15 minutes. Requests of 15 or
                     // less are kept as entered.
                     if (k > 15)
                     {
@@ -326,10 +324,8 @@ namespace Gra_v1
                         switch (r.Next(1, 5)) //random 25%
                         {
                             case 1:
-                                // The story mentions 25 minutes, but the time applied is the 10
-                                // set below.
                                 Console.WriteLine("Chciałbyś spać {0} minut, a najlepiej dni. Budzisz się jednak po 25 minutach.", k);
-                                k = 10;
+                                k = 25;
                                 break;
 
                             case 2:
@@ -387,7 +383,7 @@ namespace Gra_v1
                         break;
 
                     case 3:
-                        Console.WriteLine("Prowadzący zadał zadanie wyznaczenia delty i miejsc zerowych dla 4 funkcji.\na=1    b=1 c=-6\na=1    b=-2 c=0\n(x-2)^2-12\n(x-2)(x+4)\nzadania zapisane są w komputerze w pliku o nazwie 'zadania'\n");
+                        Console.WriteLine("Prowadzący zadał zadanie wyznaczenia delty i miejsc zerowych dla 4 funkcji.\na=1    b=1 c=-6\na=1    b=-2 c=0\n(x-1)^2-9\n(x-2)(x+4)\nzadania zapisane są w komputerze w pliku o nazwie 'zadania'\n");
                         break;
 
                     case 4:
@@ -432,9 +428,9 @@ namespace Gra_v1
                             else Console.WriteLine("Niestety odpowiedź jest niepoprawna lub źle zapisana.");
                             break;
                         case 3:
-                            Console.WriteLine("Podaj deltę i miejsca zerowe dla (x-2)^2-12\nzapisane w formacie 'd, x1, x2' inny format nie będzie sprawdzany.");
-                            // (x-2)²-12 expands to x²-4x-8, so delta is 16+32 = 48. The accepted
-                            // string is the literal below.
+                            Console.WriteLine("Podaj deltę i miejsca zerowe dla (x-1)^2-9\nzapisane w formacie 'd, x1, x2' inny format nie będzie sprawdzany.");
+                            // (x-1)²-9 expands to x²-2x-8, so delta is 4+32 = 36 and the roots are
+                            // -2 and 4, smaller root first.
                             if (Console.ReadLine() == "36, -2, 4")
                             {
                                 Console.WriteLine("Dobrze!");
@@ -534,7 +530,7 @@ namespace Gra_v1
                 case "INTERNET":
                     // Opens the link in the default browser through the shell. The game then
                     // continues below.
-                    Process.Start("https://www.facebook.com/ZOLWE/posts/161079477837152");
+                    Process.Start(new ProcessStartInfo("https://www.facebook.com/ZOLWE/posts/161079477837152") { UseShellExecute = true });
                     break;
 
                 case "EXCEL":
@@ -559,7 +555,7 @@ namespace Gra_v1
                     break;
 
                 case "ZADANIA":
-                    Console.WriteLine("a=1    b=1 c=-6\na=1    b=-2 c=0\n(x-2)^2-12\n(x-2)(x+4)\n\nilość liczb pierwszych mniejszych od 5 000.\nostatniej liczby pierwszej mniejszej od 20 000\nnajwiększej liczby pierwszej czterocyfrowej\nznalezienie liczb pierwszych o numerach 20, 34, 55, 78(liczonych od liczby 2 jako pierwszej)\n");
+                    Console.WriteLine("a=1    b=1 c=-6\na=1    b=-2 c=0\n(x-1)^2-9\n(x-2)(x+4)\n\nilość liczb pierwszych mniejszych od 5 000.\nostatniej liczby pierwszej mniejszej od 20 000\nnajwiększej liczby pierwszej czterocyfrowej\nznalezienie liczb pierwszych o numerach 20, 34, 55, 78(liczonych od liczby 2 jako pierwszej)\n");
                     break;
 
                 case "CLS":
@@ -600,10 +596,10 @@ namespace Gra_v1
             double d = b * b - 4.00 * a * c1;
             Console.WriteLine(a + "x^2+" + b + "x+" + c1 + "");
             Console.WriteLine("Delta = {0}", d);
-            // Roots are printed only for a positive delta. Zero or negative delta shows just the
-            // delta. With a = 0, double division by zero gives infinity or NaN instead of
-            // throwing.
-            if (d > 0) //liczenie miejsc zerowych - wzór ;)
+            // Roots are printed for a delta of zero or more, both the same at zero. A negative
+            // delta shows just the delta. With a = 0, double division by zero gives infinity or
+            // NaN instead of throwing.
+            if (d >= 0) //liczenie miejsc zerowych - wzór ;)
             {
                 double x1 = (-b - Sqrt(d)) / (2.00 * a);
                 double x2 = (-b + Sqrt(d)) / (2.00 * a);
