@@ -69,7 +69,7 @@ namespace Gra_v1
 
         /// <summary>
         /// Copy of the turn and boredom counters. FunkKomputer and FunkSluchaj receive it by ref
-        /// and read it back only on CLS.
+        /// and pass it on.
         /// </summary>
         private struct TurnState //zmienna pomocnicza czas/nuda/itp
         {
@@ -79,7 +79,7 @@ namespace Gra_v1
         /// <summary>
         /// Main command dispatcher. One turn is 5 minutes and the class ends once tura reaches 18,
         /// which is 90 minutes. act carries the CZAS call counter and, on the first call, the
-        /// lecture stage.
+        /// lecture stage; SLUCHAM starts at stage 1 whenever act is above 0.
         /// </summary>
         static void Actions(int tura, int nuda, int act = 1, int kill = 0) // wszystkie akcje, które mogą być wykonane
         {
@@ -125,11 +125,11 @@ namespace Gra_v1
                         // The turn and boredom values are passed both as separate arguments and
                         // inside c. FunkSluchaj advances only its own copies, so c keeps the
                         // values from this call.
-                        FunkSluchaj(c.tura, c.nuda, act, ref c);
+                        FunkSluchaj(c.tura, c.nuda, Min(act, 1), ref c);
                         break;
 
                     case "UCZE SIE":
-                        FunkSluchaj(c.tura, c.nuda, act, ref c);
+                        FunkSluchaj(c.tura, c.nuda, Min(act, 1), ref c);
                         break;
 
                     case "KOMPUTER":
@@ -346,9 +346,9 @@ namespace Gra_v1
                     }
                     // Integer division turns minutes into 5-minute turns and drops the remainder.
                     // For example, 12 minutes gives 2 turns and 4 minutes gives 0. Negative input
-                    // moves the clock back: -10 gives -2.
-                    t += k / 5; //oczekiwane t do zmiennej
-                    n += k / 5; //oczekiwane n do zmiennej
+                    // sleeps nothing.
+                    t += Max(k, 0) / 5; //oczekiwane t do zmiennej
+                    n += Max(k, 0) / 5; //oczekiwane n do zmiennej
                     if (k > 0) Console.WriteLine("Śpisz {0} minut.", k);
                     Actions(t, n);
                     break;
@@ -560,9 +560,8 @@ namespace Gra_v1
 
                 case "CLS":
                     Console.Clear();
-                    // Unlike the other branches, CLS reloads from c, which holds the turn of the
-                    // Actions call that opened the computer, not from x.
-                    FunkKomputer(c.tura, c.nuda, ref c);
+                    // Like the other branches, CLS reloads from x, the time the computer was opened.
+                    FunkKomputer(x.Turn, x.Boredom, ref c);
                     break;
 
                 default:
