@@ -516,15 +516,15 @@ namespace Gra_v1
             switch (Console.ReadLine().ToUpper())
             {
                 case "LICZBY PIERWSZE":
-                    thingy(ref c, ref x);
+                    FindPrimes(ref c, ref x);
                     break;
 
                 case "LICZBY": //skracajka
-                    thingy(ref c, ref x);
+                    FindPrimes(ref c, ref x);
                     break;
 
                 case "DELTA":
-                    thingy2(ref c, ref x);
+                    SolveQuadratic(ref c, ref x);
                     break;
 
                 case "INTERNET":
@@ -581,7 +581,7 @@ namespace Gra_v1
         /// Quadratic solver. Inputs that fail to parse become 0. The c name is taken by the state
         /// parameter, so the coefficient is c1.
         /// </summary>
-        static void thingy2(ref TurnState c, ref SavedTurn x)
+        static void SolveQuadratic(ref TurnState c, ref SavedTurn x)
         {
             Console.WriteLine("Wzór ogólny ax^2+bx+c");
             Console.WriteLine("Podaj a");
@@ -610,7 +610,7 @@ namespace Gra_v1
         }
 
         /// <summary>
-        /// Wraps the prime list so it can be passed by ref to showplaceholder.
+        /// Wraps the prime list so it can be passed by ref to ShowSelectedPrime.
         /// </summary>
         private struct PrimeList
         {
@@ -621,7 +621,7 @@ namespace Gra_v1
         /// Prime finder for all numbers from 2 up to, but not including, the entered limit. A limit
         /// of 2 or less, or input that fails to parse, gives an empty list.
         /// </summary>
-        static void thingy(ref TurnState c, ref SavedTurn x)
+        static void FindPrimes(ref TurnState c, ref SavedTurn x)
         {
             Console.WriteLine("Zakres szukania, maksymalna liczba");
             PrimeList pier;
@@ -656,7 +656,7 @@ namespace Gra_v1
                     }
 
                 case "WYBRANE":
-                    showplaceholder(ref c, ref x, ref pier);
+                    ShowSelectedPrime(ref c, ref x, ref pier);
                     break;
 
                 default:
@@ -671,7 +671,7 @@ namespace Gra_v1
         /// Looks up primes by 1-based position: index 1 is 2 and index 4 is 7. Indexes outside 1 to
         /// Count, including a failed parse giving 0, print the not-found message.
         /// </summary>
-        static void showplaceholder(ref TurnState c, ref SavedTurn x, ref PrimeList pier)
+        static void ShowSelectedPrime(ref TurnState c, ref SavedTurn x, ref PrimeList pier)
         {
             Console.WriteLine("Podaj index wybranej liczby z ciagu liczb pierwszych:");
             int.TryParse(Console.ReadLine(), out int p);
@@ -681,7 +681,7 @@ namespace Gra_v1
             Console.WriteLine("Czy chcesz wyświetlić nastepną? {tak/*}");
             if (Console.ReadLine().ToUpper() == "TAK")
             {
-                showplaceholder(ref c, ref x, ref pier);
+                ShowSelectedPrime(ref c, ref x, ref pier);
             }
             else FunkKomputer(x.Turn, x.Boredom, ref c);
         }
