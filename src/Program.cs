@@ -535,7 +535,7 @@ namespace Gra_v1
 
                 case "EXCEL":
                     // Text only. The macro shown here is never run by the program.
-                    Console.WriteLine($"Uruchom Excela, w opcjach odblokuj zakładkę 'Developer', w tej zakładce wybierz 'zarejestrój makro'.\nW opcjach zaznacz 'skoroszyt makr osobistych', w klawiszu skrótu wpisz 'v'. Zakończ rejestrowanie.\nPrzycisk 'Makra' wybierz, wybierz właśnie stworzone makro i nacisnij 'wkrocz'.\nZaznacz wszystko między Sub a end Sub i podmień na kod podany poniżej:\n\nFor x = 0 To 58\nActiveCell.Offset(1, 0).Rows(\"1:1\").EntireRow.Select\nSelection.Interior.ColorIndex = x\nNext");
+                    Console.WriteLine("Uruchom Excela, w opcjach odblokuj zakładkę 'Developer', w tej zakładce wybierz 'zarejestrój makro'.\nW opcjach zaznacz 'skoroszyt makr osobistych', w klawiszu skrótu wpisz 'v'. Zakończ rejestrowanie.\nPrzycisk 'Makra' wybierz, wybierz właśnie stworzone makro i nacisnij 'wkrocz'.\nZaznacz wszystko między Sub a end Sub i podmień na kod podany poniżej:\n\nFor x = 0 To 58\nActiveCell.Offset(1, 0).Rows(\"1:1\").EntireRow.Select\nSelection.Interior.ColorIndex = x\nNext");
                     break;
 
                 case "ZOSTAW":
@@ -593,7 +593,7 @@ namespace Gra_v1
             // Example: a=1, b=-2, c=0 gives d = 4 - 0 = 4, so x1 = (2-2)/2 = 0 and x2 = (2+2)/2 =
             // 2.
             double d = b * b - 4.00 * a * c1;
-            Console.WriteLine(a + "x^2+" + b + "x+" + c1 + "");
+            Console.WriteLine(a + "x^2+" + b + "x+" + c1);
             Console.WriteLine("Delta = {0}", d);
             // Roots are printed for a delta of zero or more, both the same at zero. A negative
             // delta shows just the delta. With a = 0, double division by zero gives infinity or
@@ -676,7 +676,7 @@ namespace Gra_v1
             Console.WriteLine("Podaj index wybranej liczby z ciagu liczb pierwszych:");
             int.TryParse(Console.ReadLine(), out int p);
             // The number is joined into the string directly, and {0} is filled with p.
-            if (p > 0 && p <= pier.pierwsze.Count) Console.WriteLine("Liczba o indeksie {0} to:  " + pier.pierwsze[p - 1] + "", p);
+            if (p > 0 && p <= pier.pierwsze.Count) Console.WriteLine("Liczba o indeksie {0} to:  " + pier.pierwsze[p - 1], p);
             else Console.WriteLine("Brak liczby o indeksie {0}.", p);
             Console.WriteLine("Czy chcesz wyświetlić nastepną? {tak/*}");
             if (Console.ReadLine().ToUpper() == "TAK")
